@@ -81,6 +81,7 @@ namespace NUMERICCONTROLLib
         public virtual extern void ShowControl();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x20)]
         public virtual extern void HideControl();
+        public virtual extern event _INumericControlEvents_ValueChangedEventHandler ValueChanged;
     }
 
     /// <summary>
