@@ -56,7 +56,7 @@ namespace NUMERICCONTROLLib
         {
             lock (this)
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 int index = 0;
                 if (0 >= count)
                 {

@@ -38,6 +38,7 @@ namespace NUMERICCONTROLLib.Tests
             NumericControl control = CreateControl();
             List<double> received = new List<double>();
             _INumericControlEvents_ValueChangedEventHandler handler = received.Add;
+            control.ValueChanged -= handler;
             control.ValueChanged += handler;
             control.ValueChanged += handler;
             control.ValueChanged -= x => received.Add(-x);
@@ -48,6 +49,7 @@ namespace NUMERICCONTROLLib.Tests
             control.SpoofSpinUp();
             Assert.Equal(new double[] { 1, 1, 2 }, received);
 
+            control.ValueChanged -= handler;
             control.ValueChanged -= handler;
             control.SpoofSpinUp();
             Assert.Equal(new double[] { 1, 1, 2 }, received);
