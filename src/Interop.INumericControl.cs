@@ -72,10 +72,7 @@ namespace NUMERICCONTROLLib
         public virtual extern void GetValueAsText([MarshalAs(UnmanagedType.BStr)] ref string Value);
         [DispId(0x1d), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void SpoofSpinUp();
-        /// <summary>
-        /// DispId 30 equals 0x1e, the same as SpoofSpinDown on the interface.
-        /// </summary>
-        [DispId(30), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [DispId(0x1e), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void SpoofSpinDown();
         [DispId(0x1f), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void ShowControl();
