@@ -53,7 +53,6 @@ namespace NUMERICCONTROLLib
     [ComImport, Guid("DB181506-A65C-11D2-9752-0060B0F8C976"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("NUMERICCONTROLLib._INumericControlEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FLicensed)]
     public class NumericControlClass : INumericControl, NumericControl, _INumericControlEvents_Event
     {
-        // Methods
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName, DispId(-512)]
         public virtual extern void let_Font([In, MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IFontDisp")] IFontDisp ppFont);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x16)]

@@ -16,12 +16,10 @@ namespace NUMERICCONTROLLib
         /// </summary>
         private void Init()
         {
-            UCOMIConnectionPoint connectionPoint = null;
             // This IID must identify the control's outgoing event interface for
             // FindConnectionPoint.
             Guid eventsGuid = new Guid(new byte[] { 7, 0x15, 0x18, 0xdb, 0x5c, 0xa6, 0xd2, 0x11, 0x97, 0x52, 0, 0x60, 0xb0, 0xf8, 0xc9, 0x76 });
-            m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out connectionPoint);
-            m_ConnectionPoint = connectionPoint;
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -38,13 +36,10 @@ namespace NUMERICCONTROLLib
                     Init();
                 }
                 _INumericControlEvents_SinkHelper helper = new _INumericControlEvents_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(helper, out dwCookie);
                 // The cookie is kept so remove_ValueChanged can Unadvise exactly this sink.
-                helper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_ValueChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(helper);
-                return;
             }
         }
 
@@ -64,7 +59,7 @@ namespace NUMERICCONTROLLib
                 }
                 while (true)
                 {
-                    _INumericControlEvents_SinkHelper helper = (_INumericControlEvents_SinkHelper) (m_aEventSinkHelpers[index]);
+                    _INumericControlEvents_SinkHelper helper = (_INumericControlEvents_SinkHelper) m_aEventSinkHelpers[index];
                     if ((helper.m_ValueChangedDelegate != null) && helper.m_ValueChangedDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
@@ -84,7 +79,6 @@ namespace NUMERICCONTROLLib
                         break;
                     }
                 }
-                return;
             }
         }
 

@@ -50,7 +50,7 @@ namespace NUMERICCONTROLLib.Stubs
                 if (provider == null)
                 {
                     ComEventInterfaceAttribute events = (ComEventInterfaceAttribute) Attribute.GetCustomAttribute(typeof(_INumericControlEvents_Event), typeof(ComEventInterfaceAttribute));
-                    provider = (_INumericControlEvents_Event) Activator.CreateInstance(events.EventProvider, (object) this);
+                    provider = (_INumericControlEvents_Event) Activator.CreateInstance(events.EventProvider, this);
                 }
                 return provider;
             }
