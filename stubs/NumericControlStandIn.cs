@@ -19,8 +19,6 @@ namespace NUMERICCONTROLLib.Stubs
         private int index;
         private int lastCookie;
         private bool enabled = true;
-        private bool visible = true;
-        private IFontDisp font;
         private _INumericControlEvents_Event provider;
 
         private double Current
@@ -56,9 +54,9 @@ namespace NUMERICCONTROLLib.Stubs
             }
         }
 
+        // The stand-in has no display, so the font and the control's visibility change nothing.
         public void let_Font(IFontDisp ppFont)
         {
-            font = ppFont;
         }
 
         public void ClearSequence()
@@ -118,12 +116,10 @@ namespace NUMERICCONTROLLib.Stubs
 
         public void ShowControl()
         {
-            visible = true;
         }
 
         public void HideControl()
         {
-            visible = false;
         }
 
         public void FindConnectionPoint(ref Guid riid, out UCOMIConnectionPoint ppCP)
